@@ -1,0 +1,6 @@
+namespace Client
+{
+    public class ScanDlg : ClickableBitmapDlg
+    {
+    }
+}
