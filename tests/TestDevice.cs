@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Microsoft.Win32;
 using Xunit;
@@ -50,6 +51,16 @@ namespace Client.Tests
         {
             WlanHandler handler = WlanHandler.GetInstance();
             handler.Adapter = Array.Find(handler.Adapters, a => a.guid.ToString() == WifiStationGuid);
+        }
+
+        protected static string[] Items(System.Windows.Forms.ListBox list)
+        {
+            return list.Items.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+
+        protected static string[] ProfileNames()
+        {
+            return WlanHandler.GetInstance().VAdapter.GetProfileArray().Select(p => p.profileName).ToArray();
         }
 
         protected static object Call(object target, string method, params object[] args)
