@@ -20,6 +20,7 @@ namespace Client
         private System.Windows.Forms.ListBox lstProfiles;
         private System.Windows.Forms.Label btnNew;
         private System.Windows.Forms.Label btnOrder;
+        private System.Windows.Forms.Label btnProperties;
 
         private System.Resources.ResourceManager rm = Client.ClientConfig.StringResourceManager;
 
@@ -37,6 +38,7 @@ namespace Client
 
             SetGenericButtonHandlers(btnNew);
             SetGenericButtonHandlers(btnOrder);
+            SetGenericButtonHandlers(btnProperties);
 
             LoadStringResources();
         }
@@ -49,6 +51,7 @@ namespace Client
 
             this.btnNew.Text = rm.GetString("BtnNew");
             this.btnOrder.Text = rm.GetString("BtnOrder");
+            this.btnProperties.Text = rm.GetString("BtnProperties");
         }
 
         private void ConfigureDlg_Load(object sender, EventArgs e)
@@ -131,6 +134,32 @@ namespace Client
             LoadProfiles();
         }
 
+        private void btnProperties_Click(object sender, EventArgs e)
+        {
+            if (lstProfiles.SelectedIndex < 0)
+            {
+                System.Windows.Forms.MessageBox.Show(rm.GetString("OrderProfileSelection"),
+                     rm.GetString("ProfileDlgCaption"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            try
+            {
+                DCProfile profile = WlanHandler.GetInstance().VAdapter.GetProfile(lstProfiles.SelectedItem.ToString());
+
+                ProfileDlg p = new ProfileDlg(profile);
+                p.ShowDialog();
+                p.Dispose();
+                profile.Dispose();
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.Message);
+            }
+
+            LoadProfiles();
+        }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -161,6 +190,7 @@ namespace Client
             this.lstProfiles = new System.Windows.Forms.ListBox();
             this.btnNew = new System.Windows.Forms.Label();
             this.btnOrder = new System.Windows.Forms.Label();
+            this.btnProperties = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // lblCaption
@@ -241,6 +271,18 @@ namespace Client
             this.btnOrder.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnOrder.Click += new System.EventHandler(this.btnOrder_Click);
             // 
+            // btnProperties
+            // 
+            this.btnProperties.ForeColor = System.Drawing.SystemColors.ControlLight;
+            this.btnProperties.Image = global::Client.Properties.Resources.generic_btn_up;
+            this.btnProperties.Location = new System.Drawing.Point(310, 164);
+            this.btnProperties.Name = "btnProperties";
+            this.btnProperties.Size = new System.Drawing.Size(71, 23);
+            this.btnProperties.TabIndex = 7;
+            this.btnProperties.Text = "Properties";
+            this.btnProperties.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnProperties.Click += new System.EventHandler(this.btnProperties_Click);
+            // 
             // ConfigureDlg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
@@ -248,6 +290,7 @@ namespace Client
             this.BackgroundImage = global::Client.Properties.Resources.ConfigureDialog_bg;
             this.ClientSize = new System.Drawing.Size(400, 330);
             this.ControlBox = false;
+            this.Controls.Add(this.btnProperties);
             this.Controls.Add(this.btnOrder);
             this.Controls.Add(this.btnNew);
             this.Controls.Add(this.lstProfiles);
@@ -268,6 +311,7 @@ namespace Client
             this.Controls.SetChildIndex(this.lstProfiles, 0);
             this.Controls.SetChildIndex(this.btnNew, 0);
             this.Controls.SetChildIndex(this.btnOrder, 0);
+            this.Controls.SetChildIndex(this.btnProperties, 0);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -63,6 +63,17 @@ namespace Pritebex.DCWlan
         public bool autoConnect;
         public DCNetworkType networkType;
         public DCProfileUserType userType;
+        public DCAuthMethod authMethod;
+        public DCEncryptionMethod encryptionMethod;
+        public DCKeyType keyType;
+        /// <summary>
+        /// The four WEP keys; a profile read from the device always has all four.
+        /// </summary>
+        public DCEncryptionKey[] wepKeys;
+        /// <summary>
+        /// The index in wepKeys of the key in use.
+        /// </summary>
+        public int wepKeyIndex;
 
         public void Dispose()
         {
@@ -141,6 +152,16 @@ namespace Pritebex.DCWlan
         }
 
         /// <summary>
+        /// Replaces the profile of the same name, keeping its place in the priority list.
+        /// </summary>
+        public void SetProfile(DCProfile profile)
+        {
+            XDocument device = Load();
+            FindProfile(AdapterElement(device), profile.profileName).ReplaceWith(ToElement(profile));
+            Save(device);
+        }
+
+        /// <summary>
         /// Moves the named profile to that index of the whole priority list, or to its end when
         /// the index is past it.
         /// </summary>
@@ -192,17 +213,38 @@ namespace Pritebex.DCWlan
             profile.autoConnect = (bool)p.Attribute("autoConnect");
             profile.networkType = Parse<DCNetworkType>(p, "networkType");
             profile.userType = Parse<DCProfileUserType>(p, "userType");
+            profile.authMethod = Parse<DCAuthMethod>(p, "auth");
+            profile.encryptionMethod = Parse<DCEncryptionMethod>(p, "encryption");
+            profile.keyType = Parse<DCKeyType>(p, "keyType");
+            profile.wepKeys = new DCEncryptionKey[4];
+            for (int i = 0; i < profile.wepKeys.Length; i++)
+            {
+                profile.wepKeys[i] = new DCEncryptionKey { key = (string)p.Attribute("key" + (i + 1)) ?? "" };
+            }
+            profile.wepKeyIndex = (int)Number(p, "keyIndex");
             return profile;
         }
 
+        /// <summary>
+        /// Keys are written as key1 to key4.
+        /// </summary>
         private static XElement ToElement(DCProfile profile)
         {
-            return new XElement("profile",
+            XElement p = new XElement("profile",
                 new XAttribute("name", profile.profileName),
                 new XAttribute("ssid", profile.ssid),
                 new XAttribute("autoConnect", profile.autoConnect),
                 new XAttribute("networkType", profile.networkType),
-                new XAttribute("userType", profile.userType));
+                new XAttribute("userType", profile.userType),
+                new XAttribute("auth", profile.authMethod),
+                new XAttribute("encryption", profile.encryptionMethod),
+                new XAttribute("keyType", profile.keyType),
+                new XAttribute("keyIndex", profile.wepKeyIndex));
+            for (int i = 0; profile.wepKeys != null && i < profile.wepKeys.Length; i++)
+            {
+                p.Add(new XAttribute("key" + (i + 1), profile.wepKeys[i].key));
+            }
+            return p;
         }
 
         private static T Parse<T>(XElement e, string name)
