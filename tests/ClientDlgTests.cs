@@ -53,6 +53,12 @@ namespace Client.Tests
                     + "1000 " + Str("Kbps") + Str("Seperator") + "54 " + Str("Mbps") + Environment.NewLine
                     + "-52" + Str("dBm") + Environment.NewLine, Get<NotifyIcon>(dlg, "notifyIcon").BalloonTipText);
 
+                EditDevice("Drateto WifiStation 54g USB Adapter", "Drateto WLAN");
+                Call(dlg, "timer_Tick", null, EventArgs.Empty);
+                Assert.Equal("Drateto WLAN", Text(dlg, "lblAdapter"));
+                Assert.StartsWith("Drateto WLAN" + Environment.NewLine + "HomeNet" + Environment.NewLine,
+                    Get<NotifyIcon>(dlg, "notifyIcon").BalloonTipText);
+
                 EditDevice("DCAdapterConnected", "DCAdapterDisconnected");
                 Call(dlg, "timer_Tick", null, EventArgs.Empty);
                 Assert.Equal(Str("NoConnection"), Text(dlg, "lblConnection"));

@@ -428,8 +428,10 @@ namespace Client
 
                 // Each pass rebuilds the tray balloon text in this order: adapter line, SSID,
                 // transmit and receive rates, then the receive level in dBm. The adapter line here
-                // is the adapter name cut before the first space found from position 9 onward.
-                string text = lblAdapter.Text.Substring(0, lblAdapter.Text.IndexOf(" ", 9)) + Environment.NewLine;
+                // is the adapter name cut before the first space found from position 9 onward, or
+                // the whole name when it has no such space.
+                int cut = (lblAdapter.Text.Length < 9) ? -1 : lblAdapter.Text.IndexOf(" ", 9);
+                string text = ((cut < 0) ? lblAdapter.Text : lblAdapter.Text.Substring(0, cut)) + Environment.NewLine;
                 // "WifiStation " with its trailing space does not match inside "WifiStationExt ",
                 // so the two checks pick different bitmaps. Each check replaces the label with a
                 // localized name and restarts the balloon text from it.
