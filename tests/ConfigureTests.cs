@@ -42,6 +42,15 @@ namespace Client.Tests
         public void NewProfileIsCreatedAsTickedAndListed()
         {
             ChooseWifiStation();
+            string before = File.ReadAllText(DevicePath);
+            using (NewProfileDlg dlg = new NewProfileDlg("Cafe", "CafeNet"))
+            {
+                Call(dlg, "btnCancel_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
+                Assert.Null(dlg.profile);
+            }
+            Assert.Equal(before, File.ReadAllText(DevicePath));
+
             using (NewProfileDlg dlg = new NewProfileDlg())
             {
                 Get<TextBox>(dlg, "txtProfileName").Text = " Cafe ";

@@ -239,7 +239,7 @@ namespace Client
 			}
 			profile = null;
 
-            DialogResult = DialogResult.OK;
+            DialogResult = DialogResult.Cancel;
             Close();
         }
 
