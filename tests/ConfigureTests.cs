@@ -89,6 +89,13 @@ namespace Client.Tests
             using (OrderProfilesDlg dlg = new OrderProfilesDlg())
             {
                 Call(dlg, "OrderProfilesDlg_Load", null, EventArgs.Empty);
+                Call(dlg, "btnOk_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Home", "Office", "Guest" }, ProfileNames());
+
+            using (OrderProfilesDlg dlg = new OrderProfilesDlg())
+            {
+                Call(dlg, "OrderProfilesDlg_Load", null, EventArgs.Empty);
                 ListBox list = Get<ListBox>(dlg, "lstProfiles");
                 Assert.Equal(new[] { "Home", "Office" }, Items(list));
 

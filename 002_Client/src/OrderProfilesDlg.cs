@@ -82,9 +82,10 @@ namespace Client
             }
             catch (Exception ex)
             {
-                // A failure only goes to the console. The dialog still opens, holding whatever
-                // items were added before it.
+                // A failure only goes to the console. The dialog still opens, with an empty list,
+                // so OK stores no order taken from an incomplete list.
                 System.Console.WriteLine(ex.Message);
+                lstProfiles.Items.Clear();
             }
         }
 
@@ -162,7 +163,7 @@ namespace Client
                 }
 
                 //Go through profiles in list box (sorted earlier). The first one in the lost is in the hightest priority place and so on.
-                for (int i = 0; i < lstProfiles.Items.Count - 1; i++)
+                for (int i = 0; i < lstProfiles.Items.Count; i++)
                 {
                     // Position 0 is the highest priority, so the list order becomes the connection
                     // order; for example, the item third from the top is stored at position 2.
