@@ -64,6 +64,26 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TabControlExDrawsItsTabsAndBorderByDefault()
+        {
+            using (TabControlEx tabs = new TabControlEx())
+            using (Bitmap shown = new Bitmap(200, 100))
+            {
+                tabs.Size = shown.Size;
+                tabs.TabPages.Add("General");
+                tabs.CreateControl();
+                using (Graphics graphics = Graphics.FromImage(shown))
+                {
+                    Call(tabs, "OnPaint", new PaintEventArgs(graphics, tabs.ClientRectangle));
+                }
+                Rectangle tab = tabs.GetTabRect(0);
+                Rectangle page = tabs.DisplayRectangle;
+                Assert.Equal(255, shown.GetPixel(tab.Left, tab.Top).A);
+                Assert.Equal(255, shown.GetPixel(page.Left - 2, page.Bottom + 1).A);
+            }
+        }
+
+        [Fact]
         public void PageButtonsSwitchPagesAndMarkTheCurrentOne()
         {
             ChooseWifiStation();

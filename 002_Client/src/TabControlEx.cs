@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Client
@@ -27,11 +28,12 @@ namespace Client
 
 		[Description("Gets or sets a value indicating whether the tab headers should be drawn"),
 		DefaultValue(true)]
-		public bool ShowTabHeaders { get; set; }
+		public bool ShowTabHeaders { get; set; } = true;
 
 		public TabControlEx()
 		{
-			// With UserPaint the control paints itself instead of the native control painting it.
+			// With UserPaint the control paints itself instead of the native control painting it, so
+			// OnPaint draws the tab headers and the border.
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			SetStyle(ControlStyles.UserPaint, true);
 			SetStyle(ControlStyles.DoubleBuffer, true);
@@ -41,6 +43,20 @@ namespace Client
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+
+			if (this.ShowTabHeaders)
+			{
+				for (int i = 0; i < this.TabCount; i++)
+				{
+					Rectangle tab = this.GetTabRect(i);
+					ControlPaint.DrawBorder3D(e.Graphics, tab, (i == this.SelectedIndex) ? Border3DStyle.Raised : Border3DStyle.Etched);
+					TextRenderer.DrawText(e.Graphics, this.TabPages[i].Text, this.Font, tab, this.ForeColor);
+				}
+			}
+
+			Rectangle page = this.DisplayRectangle;
+			page.Inflate(2, 2);
+			ControlPaint.DrawBorder3D(e.Graphics, page, Border3DStyle.Raised);
 		}
 
 		protected override void WndProc(ref Message m)
