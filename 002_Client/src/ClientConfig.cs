@@ -34,7 +34,7 @@ namespace Client
         /// Indexed by whole dBm from 0 to 30, giving rounded milliwatts, for example index 20 gives
         /// 100 and index 30 gives 1000; any index outside that range throws.
         /// </summary>
-        public static uint[] dBm2mW = new uint[]{0,1,1,2,2,3,4,5,6,8,
+        public static uint[] dBm2mW = new uint[]{1,1,1,2,2,3,4,5,6,8,
 		                                        10,12,16,20,25,30,40,50,63,80,
 		                                        100,126,160,200,250,300,400,500,600,800,
 		                                        1000};
@@ -122,9 +122,8 @@ namespace Client
                     key.Close();
                 }            
             }
-            // A write that throws still reports true, so callers cannot tell a failed save from a
-            // successful one.
-            return true;
+            // Reached only when the write threw, so the setting was not saved.
+            return false;
         }
 
         public static bool GetScreenPosition(out int XPos, out int YPos)
