@@ -49,28 +49,28 @@ namespace Client
         /// </summary>
         private void lblMinimize_MouseDown(object sender, MouseEventArgs e)
         {
-            lblMinimize.Image = (Image)MinimizeButtonBitmaps[0];
+            lblMinimize.Image = MinimizeButtonBitmaps[0];
         }
 
         private void lblMinimize_MouseUp(object sender, MouseEventArgs e)
         {
-            lblMinimize.Image = (Image)MinimizeButtonBitmaps[1];
+            lblMinimize.Image = MinimizeButtonBitmaps[1];
 
         }
 
         private void lblMinimize_MouseEnter(object sender, EventArgs e)
         {
-            lblMinimize.Image = (Image)MinimizeButtonBitmaps[1];
+            lblMinimize.Image = MinimizeButtonBitmaps[1];
         }
 
         private void lblMinimize_MouseLeave(object sender, EventArgs e)
         {
-            lblMinimize.Image = (Image)MinimizeButtonBitmaps[0];
+            lblMinimize.Image = MinimizeButtonBitmaps[0];
         }
 
         private void lblMinimize_MouseHover(object sender, EventArgs e)
         {
-            lblMinimize.Image = (Image)MinimizeButtonBitmaps[1];
+            lblMinimize.Image = MinimizeButtonBitmaps[1];
         }
 
         private void lblMinimize_Click(object sender, EventArgs e)
@@ -80,77 +80,77 @@ namespace Client
 
         private void lblScan_MouseDown(object sender, MouseEventArgs e)
         {
-            lblScan.Image = (Image)ScanButtonBitmaps[0];
+            lblScan.Image = ScanButtonBitmaps[0];
         }
 
         private void lblScan_MouseUp(object sender, MouseEventArgs e)
         {
-            lblScan.Image = (Image)ScanButtonBitmaps[0];
+            lblScan.Image = ScanButtonBitmaps[0];
         }
 
         private void lblScan_MouseEnter(object sender, EventArgs e)
         {
-            lblScan.Image = (Image)ScanButtonBitmaps[1];
+            lblScan.Image = ScanButtonBitmaps[1];
         }
 
         private void lblScan_MouseHover(object sender, EventArgs e)
         {
-            lblScan.Image = (Image)ScanButtonBitmaps[1];
+            lblScan.Image = ScanButtonBitmaps[1];
         }
 
         private void lblScan_MouseLeave(object sender, EventArgs e)
         {
-            lblScan.Image = (Image)ScanButtonBitmaps[0];
+            lblScan.Image = ScanButtonBitmaps[0];
         }
 
         private void lblConfigure_MouseDown(object sender, MouseEventArgs e)
         {
-            lblConfigure.Image = (Image)ConfigureButtonBitmaps[0];
+            lblConfigure.Image = ConfigureButtonBitmaps[0];
         }
 
         private void lblConfigure_MouseEnter(object sender, EventArgs e)
         {
-            lblConfigure.Image = (Image)ConfigureButtonBitmaps[1];
+            lblConfigure.Image = ConfigureButtonBitmaps[1];
         }
 
         private void lblConfigure_MouseHover(object sender, EventArgs e)
         {
-            lblConfigure.Image = (Image)ConfigureButtonBitmaps[1];
+            lblConfigure.Image = ConfigureButtonBitmaps[1];
         }
 
         private void lblConfigure_MouseLeave(object sender, EventArgs e)
         {
-            lblConfigure.Image = (Image)ConfigureButtonBitmaps[0];
+            lblConfigure.Image = ConfigureButtonBitmaps[0];
         }
 
         private void lblConfigure_MouseUp(object sender, MouseEventArgs e)
         {
-            lblConfigure.Image = (Image)ConfigureButtonBitmaps[0];
+            lblConfigure.Image = ConfigureButtonBitmaps[0];
         }
 
         private void lblAnalyse_MouseDown(object sender, MouseEventArgs e)
         {
-            lblAnalyse.Image = (Image)AnalyseButtonBitmaps[0];
+            lblAnalyse.Image = AnalyseButtonBitmaps[0];
         }
 
         private void lblAnalyse_MouseEnter(object sender, EventArgs e)
         {
-            lblAnalyse.Image = (Image)AnalyseButtonBitmaps[1];
+            lblAnalyse.Image = AnalyseButtonBitmaps[1];
         }
 
         private void lblAnalyse_MouseHover(object sender, EventArgs e)
         {
-            lblAnalyse.Image = (Image)AnalyseButtonBitmaps[1];
+            lblAnalyse.Image = AnalyseButtonBitmaps[1];
         }
 
         private void lblAnalyse_MouseLeave(object sender, EventArgs e)
         {
-            lblAnalyse.Image = (Image)AnalyseButtonBitmaps[0];
+            lblAnalyse.Image = AnalyseButtonBitmaps[0];
         }
 
         private void lblAnalyse_MouseUp(object sender, MouseEventArgs e)
         {
-            lblAnalyse.Image = (Image)AnalyseButtonBitmaps[0];
+            lblAnalyse.Image = AnalyseButtonBitmaps[0];
         }
 
         /// <summary>
@@ -347,8 +347,8 @@ namespace Client
             lblSignal.Text = "";
             lblPower.Text = "";
 
-            pbSignal.Image = (Image)SignalButtonBitmaps[0];
-            pbPower.Image = (Image)PowerBitmaps[0];
+            pbSignal.Image = SignalButtonBitmaps[0];
+            pbPower.Image = PowerBitmaps[0];
 
             this.pbDevice.Visible = false;
         }
@@ -375,8 +375,8 @@ namespace Client
             lblSignal.Text = "";
             lblPower.Text = "";
 
-            pbSignal.Image = (Image)SignalButtonBitmaps[0];
-            pbPower.Image = (Image)PowerBitmaps[0];
+            pbSignal.Image = SignalButtonBitmaps[0];
+            pbPower.Image = PowerBitmaps[0];
         }
 
         private void timer_Tick(object sender, EventArgs e)
@@ -437,7 +437,7 @@ namespace Client
                 // localized name and restarts the balloon text from it.
                 if (lblAdapter.Text.Contains("WifiStation ") == true)
                 {
-                    this.pbDevice.Image = (Image)AdapterBitmaps[1];
+                    this.pbDevice.Image = AdapterBitmaps[1];
                     this.pbDevice.Visible = true;
 
                     lblAdapter.Text = rm.GetString("WifiStation");
@@ -445,7 +445,7 @@ namespace Client
                 }
                 if (lblAdapter.Text.Contains("WifiStationExt ") == true)
                 {
-                    this.pbDevice.Image = (Image)AdapterBitmaps[2];
+                    this.pbDevice.Image = AdapterBitmaps[2];
                     this.pbDevice.Visible = true;
 
                     lblAdapter.Text = rm.GetString("WifiStationExt");
@@ -456,7 +456,7 @@ namespace Client
                 // reappears.
                 if (this.pbDevice.Visible == false)
                 {
-                    this.pbDevice.Image = (Image)AdapterBitmaps[0];
+                    this.pbDevice.Image = AdapterBitmaps[0];
                     this.pbDevice.Visible = true;
                 }
 
@@ -484,9 +484,9 @@ namespace Client
                 // The top bit of the receive rate marks a value given in Kbps, carried in the low
                 // 31 bits. For example, 0x800003E8 shows as "1000 Kbps". Without that bit the
                 // value is a whole number of Mbps.
-                if ((dcDiagData.ulRcvDataRate & (uint)0x80000000) != 0)
+                if ((dcDiagData.ulRcvDataRate & 0x80000000) != 0)
                 {
-                    lblRxRate.Text = (dcDiagData.ulRcvDataRate & (uint)0x7FFFFFFF) + " " + rm.GetString("Kbps");
+                    lblRxRate.Text = (dcDiagData.ulRcvDataRate & 0x7FFFFFFF) + " " + rm.GetString("Kbps");
                 }
                 else
                 {
@@ -503,9 +503,9 @@ namespace Client
 
                 // Same encoding as the receive rate: with the top bit set it is Kbps in the low 31
                 // bits, otherwise Mbps with 5 shown as 5.5.
-                if ((dcDiagData.ulXmitDataRate & (uint)0x80000000) != 0)
+                if ((dcDiagData.ulXmitDataRate & 0x80000000) != 0)
                 {
-                    lblTxRate.Text = (dcDiagData.ulXmitDataRate & (uint)0x7FFFFFFF) + " " + rm.GetString("Kbps");
+                    lblTxRate.Text = (dcDiagData.ulXmitDataRate & 0x7FFFFFFF) + " " + rm.GetString("Kbps");
                 }
                 else
                 {
@@ -526,30 +526,30 @@ namespace Client
                     case DCSignalStrength.DCSignalNone:
                         {
                             lblSignal.Text = "";
-                            pbSignal.Image = (Image)SignalButtonBitmaps[0];
+                            pbSignal.Image = SignalButtonBitmaps[0];
                         }
                         break;
                     case DCSignalStrength.DCSignalWeak:
                         { 
                             lblSignal.Text = rm.GetString("Weak");
-                            pbSignal.Image = (Image)SignalButtonBitmaps[1];
+                            pbSignal.Image = SignalButtonBitmaps[1];
                         }
                         break;
                     case DCSignalStrength.DCSignalGood:
                         { 
-                            pbSignal.Image = (Image)SignalButtonBitmaps[2];
+                            pbSignal.Image = SignalButtonBitmaps[2];
                             lblSignal.Text = rm.GetString("Good");
                         }                            
                         break;
                     case DCSignalStrength.DCSignalStrong:
                         { 
-                            pbSignal.Image = (Image)SignalButtonBitmaps[3];
+                            pbSignal.Image = SignalButtonBitmaps[3];
                             lblSignal.Text = rm.GetString("Strong");
                         }
                         break;
                     case DCSignalStrength.DCSignalExcellent:
                         {
-                            pbSignal.Image = (Image)SignalButtonBitmaps[4];
+                            pbSignal.Image = SignalButtonBitmaps[4];
                             lblSignal.Text = rm.GetString("Excellent");
                         } 
                         break;
@@ -570,7 +570,7 @@ namespace Client
                 }
 
                 lblPower.Text = ClientConfig.dBm2mW[powerLevel] + "";
-                pbPower.Image = (Image)PowerBitmaps[powerLevel];
+                pbPower.Image = PowerBitmaps[powerLevel];
             }
             catch (Exception ex)
             {
