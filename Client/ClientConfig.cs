@@ -112,8 +112,7 @@ namespace Client
                     }
                 }
 
-                int save = (show?1:0);
-                key.SetValue(ShowUI, save, RegistryValueKind.DWord);
+                key.SetValue(ShowUI, (show?1:0), RegistryValueKind.DWord);
                 key.Close();
                 return true;
             }
